@@ -115,7 +115,7 @@ namespace MivoRio
             XmlDocument doc1 = new XmlDocument();
             // The file is loaded before the names are checked, so a missing or malformed file
             // throws even for invalid names.
-            doc1.Load("C:\\graphdetails.xml");
+            doc1.Load(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "graphdetails.xml"));
             // Both names are spliced into XPath expressions, so each must be a valid XML NCName;
             // otherwise the XPath could not select a single element by name.
             if (!IsElementName(cname) || !IsElementName(name))
