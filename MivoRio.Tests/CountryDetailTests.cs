@@ -17,6 +17,9 @@ namespace MivoRio.Tests
                 Assert.Equal(new[] { "2010", "2011", "2012" }, graph._xlabelList);
                 Assert.Equal(new[] { "low", "mid", "high" }, graph._ylabelList);
                 Assert.Equal(new[] { 62f, 60f, 57f }, graph._yvaluesList);
+
+                CountryFact decimals = host.Get<CountryFact>("countrydetail/Jamaica/prevalence");
+                Assert.Equal(new[] { 18.5f, 17f }, Assert.Single(decimals.Graphs)._yvaluesList);
             }
         }
 

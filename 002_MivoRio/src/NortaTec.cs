@@ -178,9 +178,9 @@ namespace MivoRio
                             {
                                 for (i = 0; i < nodeIndividualgraph["yvaluelist"].ChildNodes.Count; i++)
                                 {
-                                    // Values are parsed as whole numbers and stored as float; "12"
-                                    // becomes 12f, while "12.5" makes the conversion throw.
-                                    obj._yvaluesList[i] = Convert.ToInt64(child["y" + i].InnerText);
+                                    // Values are parsed as floats with a point for decimals, whatever
+                                    // the culture; "12" becomes 12f and "12.5" 12.5f.
+                                    obj._yvaluesList[i] = Convert.ToSingle(child["y" + i].InnerText, System.Globalization.CultureInfo.InvariantCulture);
                                 }
 
                             }
