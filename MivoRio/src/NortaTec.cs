@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using BusinessObjects;
 using System.Xml;
 
@@ -98,7 +97,7 @@ namespace MivoRio
                 }
             }
 
-            return (countrylist.ToList());
+            return countrylist;
         }
 
         /// <summary>
@@ -109,7 +108,6 @@ namespace MivoRio
         {
             int i;
             Graph obj = new Graph();
-            List<Graph> gl = new List<Graph>();
             CountryFact obj1 = new CountryFact();
 
             XmlDocument doc1 = new XmlDocument();
@@ -153,7 +151,6 @@ namespace MivoRio
                                 // Labels are read by position: an xlabellist with three children
                                 // must contain x0, x1 and x2; a missing element makes the indexer
                                 // return null and InnerText throws.
-                                int count = nodeIndividualgraph["xlabellist"].ChildNodes.Count;
                                 obj._xlabelList = new string[nodeIndividualgraph["xlabellist"].ChildNodes.Count];
                                 for (i = 0; i < nodeIndividualgraph["xlabellist"].ChildNodes.Count; i++)
                                 {
