@@ -32,7 +32,7 @@ namespace MivoRio
             string[] countryInWestCentral = { "Benin", "Burkina Faso", "Burundi", "Cameroon", "Cape Verde", "Central African Republic", "Chad", "Congo", "Côte d'Ivoire", "Democratic Republic of the Congo", "Equatorial Guinea", "Gabon", "Gambia", "Ghana", "Guinea", "Guinea-Bissau", "Liberia", "Mali", "Mauritania", "Niger", "Nigeria", "Sao Tome and Principe", "Senegal", "Sierra Leone", "Togo" };
             string[] countryInAsiaAndPacific = { "Afghanistan", "Australia", "Bangladesh", "Bhutan", "Cambodia", "China", "Federated States of Micronesia", "Fiji", "India", "Indonesia", "Japan", "Lao People's Democratic Republic", "Malaysia", "Maldives", "Marshall Islands", "Mongolia", "Myanmar", "Nepal", "New Zealand", "Pakistan", "Palau", "Papua New Guinea", "Philippines", "Republic of Korea", "Singapore", "Sri Lanka", "Thailand", "Tuvalu", "Viet Nam" };
             string[] countryInCaribbean = { "Antigua and Barbuda", "Bahamas", "Barbados", "Cuba", "Dominica", "Dominican Republic", "Grenada", "Guyana", "Haiti", "Jamaica", "Saint Kitts and Nevis", "Saint Lucia", "Saint Vincent and the Grenadines", "Suriname", "Trinidad and Tobago" };
-            string[] countryInEasterEurope = { "Albania", "Armenia", "Azerbaijan", "Belarus", "Bosnia and Herzegovina", "Bulgaria", "Croatia", "Cyprus", "Czech Republic", "Estonia", "Georgia", "Hungary", "Kazakhstan", "Kyrgyzstan", "Latvia", "Lithuania", "Poland", "Republic of Moldova", "Romania", "Russian Federation", "Serbia", "Slovenia", "Tajikistan", "The Former Yugoslav Republic of Macedonia", "Turkey", "Ukraine", "Uzbekistan" };
+            string[] countryInEasternEurope = { "Albania", "Armenia", "Azerbaijan", "Belarus", "Bosnia and Herzegovina", "Bulgaria", "Croatia", "Cyprus", "Czech Republic", "Estonia", "Georgia", "Hungary", "Kazakhstan", "Kyrgyzstan", "Latvia", "Lithuania", "Poland", "Republic of Moldova", "Romania", "Russian Federation", "Serbia", "Slovenia", "Tajikistan", "The Former Yugoslav Republic of Macedonia", "Turkey", "Ukraine", "Uzbekistan" };
 
             if (reg == "EastandSouthernAfrica")
             {
@@ -75,10 +75,10 @@ namespace MivoRio
 
             if (reg == "EasternEuropeandCentralAsia")
             {
-                for (int i = 0; i < countryInEasterEurope.Length; i++)
+                for (int i = 0; i < countryInEasternEurope.Length; i++)
                 {
                     obj = new Region();
-                    obj.Country = countryInEasterEurope[i];
+                    obj.Country = countryInEasternEurope[i];
                     obj.Regions = "Eastern_Europe_and_Central_Asia";
                     obj.RegionFacts = null;
                     countrylist.Add(obj);
