@@ -107,77 +107,77 @@ namespace MivoRio
         public CountryFact countrydetail(string cname,string name)
         {
             int i;
-            Graph obj = new Graph();
-            CountryFact obj1 = new CountryFact();
+            Graph graph = new Graph();
+            CountryFact countryFact = new CountryFact();
 
-            XmlDocument doc1 = new XmlDocument();
+            XmlDocument doc = new XmlDocument();
             // The file is loaded before the names are checked, so a missing or malformed file
             // throws even for invalid names.
-            doc1.Load(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "graphdetails.xml"));
+            doc.Load(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "graphdetails.xml"));
             // Both names are spliced into XPath expressions, so each must be a valid XML NCName;
             // otherwise the XPath could not select a single element by name.
             if (!IsElementName(cname) || !IsElementName(name))
             {
-                obj1.Graphs.Add(obj);
-                return obj1;
+                countryFact.Graphs.Add(graph);
+                return countryFact;
             }
-            XmlNodeList xnl2 = doc1.SelectNodes("//graph//" + cname);
+            XmlNodeList countryNodes = doc.SelectNodes("//graph//" + cname);
 
-            foreach (XmlNode node1 in xnl2)
+            foreach (XmlNode countryNode in countryNodes)
             {
                 // The "//" search can match descendants anywhere below graph; the name check keeps
                 // only elements whose name equals cname.
-                if (cname == node1.Name)
+                if (cname == countryNode.Name)
                 {
 
                    
 
-                    // These queries search the whole document rather than node1, so if cname
-                    // occurs more than once, later matches overwrite the same Graph object.
-                    XmlNodeList xnl = doc1.SelectNodes("//graph//" + cname + "//" + name);
-                    XmlNodeList xnlForXlist = doc1.SelectNodes("//graph//" + cname + "//" + name + "//xlabellist");
-                    XmlNodeList xnlForYlist = doc1.SelectNodes("//graph//" + cname + "//" + name + "//ylabellist");
-                    XmlNodeList xnlForlvalist = doc1.SelectNodes("//graph//" + cname + "//" + name + "//yvaluelist");
+                    // These queries search the whole document rather than countryNode, so if
+                    // cname occurs more than once, later matches overwrite the same Graph object.
+                    XmlNodeList graphNodes = doc.SelectNodes("//graph//" + cname + "//" + name);
+                    XmlNodeList xnlForXlist = doc.SelectNodes("//graph//" + cname + "//" + name + "//xlabellist");
+                    XmlNodeList xnlForYlist = doc.SelectNodes("//graph//" + cname + "//" + name + "//ylabellist");
+                    XmlNodeList xnlForYvaluelist = doc.SelectNodes("//graph//" + cname + "//" + name + "//yvaluelist");
 
 
 
-                    foreach (XmlNode nodeIndividualgraph in xnl)
+                    foreach (XmlNode nodeIndividualgraph in graphNodes)
                     {
                         if (name == nodeIndividualgraph.Name)
                         {
-                            obj.GraphName = nodeIndividualgraph["gname"].InnerText;
+                            graph.GraphName = nodeIndividualgraph["gname"].InnerText;
                             foreach (XmlNode child in xnlForXlist)
                             {
                                 // Labels are read by position: an xlabellist with three children
                                 // must contain x0, x1 and x2; a missing element makes the indexer
                                 // return null and InnerText throws.
-                                obj._xlabelList = new string[nodeIndividualgraph["xlabellist"].ChildNodes.Count];
+                                graph._xlabelList = new string[nodeIndividualgraph["xlabellist"].ChildNodes.Count];
                                 for (i = 0; i < nodeIndividualgraph["xlabellist"].ChildNodes.Count; i++)
                                 {
-                                    obj._xlabelList[i] = child["x" + i].InnerText;
+                                    graph._xlabelList[i] = child["x" + i].InnerText;
                                 }
                             }
                             // The array length comes from this graph node, but the loop below
                             // fills it from every matching ylabellist, so the last one in document
                             // order wins.
-                            obj._ylabelList = new string[nodeIndividualgraph["ylabellist"].ChildNodes.Count];
+                            graph._ylabelList = new string[nodeIndividualgraph["ylabellist"].ChildNodes.Count];
                             foreach (XmlNode child in xnlForYlist)
                             {
                                 for (i = 0; i < nodeIndividualgraph["ylabellist"].ChildNodes.Count; i++)
                                 {
-                                    obj._ylabelList[i] = child["y" + i].InnerText;
+                                    graph._ylabelList[i] = child["y" + i].InnerText;
                                 }
 
                             }
 
-                            obj._yvaluesList = new float[nodeIndividualgraph["yvaluelist"].ChildNodes.Count];
-                            foreach (XmlNode child in xnlForlvalist)
+                            graph._yvaluesList = new float[nodeIndividualgraph["yvaluelist"].ChildNodes.Count];
+                            foreach (XmlNode child in xnlForYvaluelist)
                             {
                                 for (i = 0; i < nodeIndividualgraph["yvaluelist"].ChildNodes.Count; i++)
                                 {
                                     // Values are parsed as floats with a point for decimals, whatever
                                     // the culture; "12" becomes 12f and "12.5" 12.5f.
-                                    obj._yvaluesList[i] = Convert.ToSingle(child["y" + i].InnerText, System.Globalization.CultureInfo.InvariantCulture);
+                                    graph._yvaluesList[i] = Convert.ToSingle(child["y" + i].InnerText, System.Globalization.CultureInfo.InvariantCulture);
                                 }
 
                             }
@@ -186,8 +186,8 @@ namespace MivoRio
                     }
                 }
             }
-            obj1.Graphs.Add(obj);
-            return obj1;
+            countryFact.Graphs.Add(graph);
+            return countryFact;
         }
 
         /// <summary>
